@@ -13,7 +13,7 @@ namespace PesoIdeal
             while (Sexo != 1 & Sexo != 2)
             {
                 Console.WriteLine("\nQual o seu Gênero?: Maculino (1) Feminino (2):");
-                Sexo = int.Parse(Console.ReadLine());
+                try { Sexo = int.Parse(Console.ReadLine()); } catch (FormatException) { } catch (OverflowException) { }
 
                 if (Sexo == 1) { } // Maculino
                 else if (Sexo == 2) { }// Feminino
@@ -21,7 +21,7 @@ namespace PesoIdeal
             }
 
             Console.WriteLine("Qual a sua altura ?");
-            double Altura = double.Parse(Console.ReadLine());
+            double Altura; while (!double.TryParse(Console.ReadLine().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture, out Altura)) Console.WriteLine("Qual a sua altura ?");
 
             Console.WriteLine("O seu peso 'Ideal' é: " + calcularPesoIdeal(Sexo, Altura));
             Console.ReadKey();
@@ -34,12 +34,12 @@ namespace PesoIdeal
             if (Sexo == 1)
             {
                 // Maculino
-                PesoIdeal = (62.1 * Altura) - 44.7;
+                PesoIdeal = (72.7 * Altura) - 58;
             }
             else
             {
                 // Feminino
-                PesoIdeal = (72.7 * Altura) - 56;
+                PesoIdeal = (62.1 * Altura) - 44.7;
             }
 
             return PesoIdeal;

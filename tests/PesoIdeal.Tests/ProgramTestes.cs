@@ -8,7 +8,7 @@ namespace PesoIdeal.Tests
     public class ProgramTestes
     {
         [Theory]
-        [InlineData("3\nx\n\n1\n1.70\n", 4, "65.59")] // Sexo inválido, depois Maculino
+        [InlineData("3\nx\n1\n1.70\n", 3, "65.59")] // Sexo inválido, depois Maculino
         [InlineData("2\nx\n1,80\n", 1, "67.08")] // Feminino, altura inválida e com vírgula
         public void CalculaPesoIdeal(string Entrada, int Perguntas, string Peso)
         {
